@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace C_Windows_1
+{
+    public class MESInfo
+    {
+        /// <summary>
+        /// Builds the signed request, posts it and returns the server's reply text. Any exception
+        /// is caught and its message returned in place of the reply, so callers always get a
+        /// string.
+        /// </summary>
+        public static string MESInformation(string url ,string appId,string appKey,string method,string dept, string type, string model, string station,string timestamp, string sn,string result, string inflationpressuremax, string inflationpressuremin,string inflationpressure, string balancepressuremax, string balancepressuremin,string balancepressure,string leakmax, string leakmin, string leakage)
+        {
+            try
+            {
+                //body
+                Dictionary<string, object> mesRespBodyDic = new Dictionary<string, object>();
+                mesRespBodyDic["dept"] = dept;
+                mesRespBodyDic["type"] = type;
+                mesRespBodyDic["model"] = model;
+                mesRespBodyDic["station"] = station;
+                mesRespBodyDic["timestamp"] = timestamp;
+                mesRespBodyDic["sn"] = sn;
+                mesRespBodyDic["result"] = result;
+
+                mesRespBodyDic["inflationPressureMax"] = inflationpressuremax;
+                mesRespBodyDic["inflationPressureMin"] = inflationpressuremin;
+                mesRespBodyDic["inflationPressure"] = inflationpressure;
+                mesRespBodyDic["balancePressureMax"] = balancepressuremax;
+                mesRespBodyDic["balancePressureMin"] = balancepressuremin;
+                mesRespBodyDic["balancePressure"] = balancepressure;
+                mesRespBodyDic["leakMax"] = leakmax;
+                mesRespBodyDic["leakMin"] = leakmin;
+                mesRespBodyDic["leakage"] = leakage;
+
+                // The sign covers this exact text, so changing any key name, key order or value
+                // changes the sign.
+                string bodyJson = JsonConvert.SerializeObject(mesRespBodyDic);
+                string mergeStr = appId + bodyJson + appKey;
+                // sign is the uppercase hex MD5 of appId + bodyJson + appKey: 16 hash bytes give
+                // 32 characters.
+                string sign = GenerateMD5(mergeStr).ToUpper();
+
+                //header
+                Dictionary<string, object> mesRespHeaderDic = new Dictionary<string, object>();
+                mesRespHeaderDic["appid"] = appId;
+                mesRespHeaderDic["sign"] = sign;
+                mesRespHeaderDic["method"] = method;
+                Dictionary<string, object> mesRespObjDic = new Dictionary<string, object>();
+                mesRespObjDic["header"] = mesRespHeaderDic;
+                // The body is kept as the already-serialized string, so the outer JSON carries the
+                // signed text as an escaped string rather than as a nested object.
+                mesRespObjDic["body"] = bodyJson;
+                //转byte
+                byte[] refByte = Encoding.Default.GetBytes(JsonConvert.SerializeObject(mesRespObjDic));
+                string refJson = Convert.ToBase64String(refByte);
+
+                Log log = new Log();
+                string log1 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                // The log records the JSON before Base64 encoding. If the post throws, only this
+                // send line is written.
+                log.Logmsg(log1 + "  MESSend:  " + JsonConvert.SerializeObject(mesRespObjDic));
+                // The whole request travels as Base64 in the query string, and the POST body is
+                // empty.
+                string mesUrl = url + "?data=" + refJson;
+                string resultstr = HttpPost(mesUrl, "");
+                string log3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                log.Logmsg(log3 + "  MESReceive:  " + resultstr + "\n");
+                return resultstr;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Returns lowercase hex, two digits per byte; the caller uppercases it.
+        /// </summary>
+        public static string GenerateMD5(string txt)
+        {
+            using (MD5 mi = MD5.Create())
+            {
+                byte[] buffer = Encoding.Default.GetBytes(txt);
+                byte[] newBuffer = mi.ComputeHash(buffer);
+                StringBuilder sb = new StringBuilder();
+                for (int i = 0; i < newBuffer.Length; i++)
+                {
+                    sb.Append(newBuffer[i].ToString("x2"));
+                }
+                return sb.ToString();
+            }
+        }
+
+        public static string HttpPost(string url, string body)
+        {
+            Encoding encoding = Encoding.UTF8;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+            request.Method = "POST";
+            request.Accept = "text/html, application/xhtml+xml, */*";
+            request.ContentType = "application/json";
+            byte[] buffer = encoding.GetBytes(body);
+            request.ContentLength = buffer.Length;
+            request.GetRequestStream().Write(buffer, 0, buffer.Length);
+            // GetResponse throws on a non-success status, and MESInformation then returns that
+            // exception's message.
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+    }
+}
