@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -20,8 +21,26 @@ namespace C_Windows_1.Tests
     /// </summary>
     static class Ui
     {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         /// <summary>
-        /// Runs body on a new UI thread with none of the program's settings saved, and closes
+        /// Runs body on the tests' one UI thread (Mono's WinForms posts async continuations to the
+        /// thread that first used them) with none of the program's settings saved, and closes
         /// every window it leaves open.
         /// </summary>
         public static void Run(Action<Form1> body)
@@ -29,29 +48,30 @@ namespace C_Windows_1.Tests
             Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\Microsoft\\PMD", false);
             Registry.CurrentUser.DeleteSubKeyTree("SOFTWARE\\Microsoft\\EVTAREL", false);
             Exception error = null;
-            Thread thread = new Thread(() =>
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
             {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-                Form1 main = new Form1();
-                try
+                work.Add(() =>
                 {
-                    main.Show();
-                    body(main);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                main.CH1.Close();
-                main.CodePort1.Close();
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    form.Dispose();
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    Form1 main = new Form1();
+                    try
+                    {
+                        main.Show();
+                        body(main);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    main.CH1.Close();
+                    main.CodePort1.Close();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        form.Dispose();
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
             if (error != null)
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
