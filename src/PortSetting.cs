@@ -66,7 +66,7 @@ namespace C_Windows_1
             }
 
 
-            if (Form1.f1.SerialPort1.IsOpen)
+            if (Form1.f1.CodePort1.IsOpen)
             {
                 CodeIsComm1.Text = "已连接";
                 CodeIsComm1.ForeColor = Color.Green;

@@ -16,7 +16,8 @@ namespace C_Windows_1.Tests
         private const string ScannerLine = "/dev/ttyUSB91";
 
         /// <summary>
-        /// Sets the main window's MES fields through MES设置 and connects the scanner through 端口设置.
+        /// Sets the main window's MES fields through MES设置 and connects the scanner through 端口设置, which
+        /// shows it connected when opened again.
         /// </summary>
         private static void SetUp(Form1 main)
         {
@@ -28,6 +29,7 @@ namespace C_Windows_1.Tests
             Ui.Get<ComboBox>(ports, "CodePort1").Text = ScannerLine;
             Ui.Click(ports, "PortBtnCon1");
             Assert.True(main.CodePort1.IsOpen);
+            Assert.Equal("已连接", Ui.Open<PortSetting>(main, "PortSettingMenu").CodeIsComm1.Text);
         }
 
         /// <summary>
