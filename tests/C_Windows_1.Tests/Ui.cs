@@ -170,7 +170,13 @@ namespace C_Windows_1.Tests
                 }
             };
             process.BeginOutputReadLine();
-            Ui.Pump(() => Output.Any(line => line.StartsWith("ready")));
+            Ui.Pump(() =>
+            {
+                lock (Output)
+                {
+                    return Output.Any(line => line.StartsWith("ready"));
+                }
+            });
         }
 
         public void Send(string line)
