@@ -67,9 +67,9 @@ namespace C_Windows_1
                 // The log records the JSON before Base64 encoding. If the post throws, only this
                 // send line is written.
                 log.Logmsg(log1 + "  MESSend:  " + JsonConvert.SerializeObject(mesRespObjDic));
-                // The whole request travels as Base64 in the query string, and the POST body is
-                // empty.
-                string mesUrl = url + "?data=" + refJson;
+                // The whole request travels as URL-escaped Base64 in the query string, and the POST
+                // body is empty.
+                string mesUrl = url + "?data=" + Uri.EscapeDataString(refJson);
                 string resultstr = HttpPost(mesUrl, "");
                 string log3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 log.Logmsg(log3 + "  MESReceive:  " + resultstr + "\n");
@@ -108,10 +108,13 @@ namespace C_Windows_1
             request.ContentType = "application/json";
             byte[] buffer = encoding.GetBytes(body);
             request.ContentLength = buffer.Length;
-            request.GetRequestStream().Write(buffer, 0, buffer.Length);
+            using (Stream stream = request.GetRequestStream())
+            {
+                stream.Write(buffer, 0, buffer.Length);
+            }
             // GetResponse throws on a non-success status, and MESInformation then returns that
             // exception's message.
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
             using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
             {
                 return reader.ReadToEnd();

@@ -19,10 +19,9 @@ class Handler(BaseHTTPRequestHandler):
     def do_POST(self):
         self.rfile.read(int(self.headers.get('Content-Length', 0)))
         query = urllib.parse.urlsplit(self.path).query
-        # Base64's '+' stays as it is: the program does not escape the query.
-        fields = dict(part.split('=', 1) for part in query.split('&') if '=' in part)
+        fields = urllib.parse.parse_qs(query)
         try:
-            request = json.loads(base64.b64decode(urllib.parse.unquote(fields['data'])))
+            request = json.loads(base64.b64decode(fields['data'][0]))
             header, body = request['header'], request['body']
             sign = hashlib.md5((header['appid'] + body + args.appkey).encode()).hexdigest().upper()
             if header['sign'] == sign:

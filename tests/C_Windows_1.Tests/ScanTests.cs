@@ -24,6 +24,7 @@ namespace C_Windows_1.Tests
             MESConfig mes = Ui.Open<MESConfig>(main, "MESConfigMenu");
             Ui.Get<TextBox>(mes, "URL").Text = "http://127.0.0.1:18080/api";
             Ui.Get<TextBox>(mes, "appkey").Text = "KEY7";
+            Ui.Get<TextBox>(mes, "Dept").Text = "总装车间";
             Ui.Click(mes, "Config");
             PortSetting ports = Ui.Open<PortSetting>(main, "PortSettingMenu");
             Ui.Get<ComboBox>(ports, "CodePort1").Text = ScannerLine;
@@ -33,7 +34,8 @@ namespace C_Windows_1.Tests
         }
 
         /// <summary>
-        /// Answers each upload with reply and keeps the Base64-decoded request.
+        /// Answers each upload with reply and keeps its request, decoded from the query as a web
+        /// server does.
         /// </summary>
         private static List<JObject> Listen(HttpListener listener, string reply)
         {
@@ -45,11 +47,16 @@ namespace C_Windows_1.Tests
                 while (listener.IsListening)
                 {
                     HttpListenerContext context = listener.GetContext();
-                    string data = context.Request.RawUrl.Substring(context.Request.RawUrl.IndexOf("data=") + 5);
-                    requests.Add(JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(data))));
-                    byte[] answer = Encoding.UTF8.GetBytes(reply);
-                    context.Response.OutputStream.Write(answer, 0, answer.Length);
-                    context.Response.Close();
+                    try
+                    {
+                        requests.Add(JObject.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(context.Request.QueryString["data"]))));
+                    }
+                    finally
+                    {
+                        byte[] answer = Encoding.UTF8.GetBytes(reply);
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
                 }
             });
             return requests;
@@ -86,6 +93,7 @@ namespace C_Windows_1.Tests
                 JObject fields = JObject.Parse(body);
                 Assert.Equal("SN12345678901", (string)fields["sn"]);
                 Assert.Equal("OK", (string)fields["result"]);
+                Assert.Equal("总装车间", (string)fields["dept"]);
                 string[] names = { "inflationPressureMax", "inflationPressureMin", "inflationPressure", "balancePressureMax", "balancePressureMin", "balancePressure", "leakMax", "leakMin", "leakage" };
                 Assert.Equal(new[] { "300.5", "250", "280.75", "40", "-20", "12.5", "15.25", "0.5", "3.125" }, names.Select(name => (string)fields[name]));
             }
