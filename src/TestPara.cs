@@ -184,7 +184,7 @@ namespace C_Windows_1
             do
             {
                 TimeSpan spand = DateTime.Now - now;
-                s = spand.Seconds;
+                s = (int)spand.TotalSeconds;
                 System.Windows.Forms.Application.DoEvents();
             }
             while (s < delayTime);
@@ -222,29 +222,31 @@ namespace C_Windows_1
                         // culture.
                         BtnUpload.Text = "正在上传";
                         BtnUpload.ForeColor = Color.Red;
+                        // Every write counts: one that fails makes the whole upload fail.
+                        bool written = true;
                         //充气时间
                         short a1 = Convert.ToInt16(Convert.ToDouble(FullTime.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1006", a1);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1006", a1).IsSuccess;
 
                         //平衡时间
                         short a2 = Convert.ToInt16(Convert.ToDouble(BalanTime.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1007", a2);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1007", a2).IsSuccess;
 
                         //测试时间
                         short a3 = Convert.ToInt16(Convert.ToDouble(TestTime1.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1008", a3);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1008", a3).IsSuccess;
 
                         //排气时间
                         short a4 = Convert.ToInt16(Convert.ToDouble(ExhaustTime.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1009", a4);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1009", a4).IsSuccess;
 
                         //延迟时间1
                         short a5 = Convert.ToInt16(Convert.ToDouble(DelayTime1.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1011", a5);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1011", a5).IsSuccess;
 
                         //延迟时间2
                         short a6 = Convert.ToInt16(Convert.ToDouble(DelayTime2.Text) * 10);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1012", a6);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1012", a6).IsSuccess;
 
                         //被测压力漏率量程上限
                         List<byte> ab5 = new List<byte>();
@@ -252,47 +254,47 @@ namespace C_Windows_1
                         // from 1013 to 1025.
                         ab5.AddRange(XdrFloat(Convert.ToSingle(BLeakTPre.Text)));//被测腔压力上限
                         byte[] test5 = ab5.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1017", test5);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1017", test5).IsSuccess;
 
                         //被测压力漏率量程下限
                         List<byte> ab6 = new List<byte>();
                         ab6.AddRange(XdrFloat(Convert.ToSingle(BLeakLPre.Text)));//被测腔压力下限
                         byte[] test6 = ab6.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1019", test6);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1019", test6).IsSuccess;
 
                         //等效容积
                         List<byte> ab7 = new List<byte>();
                         ab7.AddRange(XdrFloat(Convert.ToSingle(Evolume.Text)));//等效容积
                         byte[] test7 = ab7.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1025", test7);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1025", test7).IsSuccess;
 
                         //定值量程上限
                         List<byte> ab8 = new List<byte>();
                         ab8.AddRange(XdrFloat(Convert.ToSingle(FPtoplimit.Text)));//定值量程上限
                         byte[] test8 = ab8.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1013", test8);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1013", test8).IsSuccess;
 
                         //定值量程下限
                         List<byte> ab9 = new List<byte>();
                         ab9.AddRange(XdrFloat(Convert.ToSingle(FPlowlimit.Text)));//定值量程下限
                         byte[] test9 = ab9.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1015", test9);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1015", test9).IsSuccess;
 
                         //压降量程上限
                         List<byte> ab10 = new List<byte>();
                         ab10.AddRange(XdrFloat(Convert.ToSingle(Leaktoplimit.Text)));//压降量程上限
                         byte[] test10 = ab10.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1021", test10);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1021", test10).IsSuccess;
 
                         //压降量程下限
                         List<byte> ab11 = new List<byte>();
                         ab11.AddRange(XdrFloat(Convert.ToSingle(Leaklowlimit.Text)));//压降量程下限
                         byte[] test11 = ab11.ToArray();
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1023", test11);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1023", test11).IsSuccess;
 
                         //压力单位
                         ushort bb12 = Convert.ToUInt16(PUnit.SelectedIndex);
-                        ((DeviceCommunication)Form1.f1.modbusClient).Write("1027", bb12);
+                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1027", bb12).IsSuccess;
 
                         //泄漏量单位
                         ushort bb13 = Convert.ToUInt16(LUnit.SelectedIndex);
@@ -301,7 +303,7 @@ namespace C_Windows_1
                         // and the catch shows it.
                         operateResult = ((DeviceCommunication)Form1.f1.modbusClient).Write("1028", bb13);
 
-                        if (operateResult.IsSuccess)
+                        if (written && operateResult.IsSuccess)
                         {
                             MessageBox.Show("上传参数成功");
                         }
@@ -318,6 +320,8 @@ namespace C_Windows_1
             }
             catch (Exception x)
             {
+                BtnUpload.Text = "上传参数";
+                BtnUpload.ForeColor = Color.Black;
                 MessageBox.Show(x.Message);
             }
         }
@@ -481,8 +485,15 @@ namespace C_Windows_1
         {
             // ParaNum holds 1 to 10, the same 1-based number that ParaNum_SelectedIndexChanged
             // passes as index + 1. A set is therefore saved and loaded under the same suffix.
-            int stn = Convert.ToInt32(ParaNum.Text);
-            SetParameters(stn);
+            try
+            {
+                int stn = Convert.ToInt32(ParaNum.Text);
+                SetParameters(stn);
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message);
+            }
         }
 
         //异步接受串口返回消息

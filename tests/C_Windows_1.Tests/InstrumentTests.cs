@@ -124,7 +124,7 @@ namespace C_Windows_1.Tests
         [Fact]
         public void UploadedParametersReadBackIntoTheFields()
         {
-            using (new StandIn("instrument.py", "--serial " + SerialLine))
+            using (StandIn instrument = new StandIn("instrument.py", "--serial " + SerialLine))
             {
                 Ui.Run(main =>
                 {
@@ -146,6 +146,15 @@ namespace C_Windows_1.Tests
                     Assert.Equal(values, fields.Select(field => Ui.Get<TextBox>(para, field).Text));
                     Assert.Equal(3, Ui.Get<ComboBox>(para, "PUnit").SelectedIndex);
                     Assert.Equal(2, Ui.Get<ComboBox>(para, "LUnit").SelectedIndex);
+
+                    // A restarted instrument drops the link: the first write is lost, the others
+                    // reconnect.
+                    instrument.Dispose();
+                    using (new StandIn("instrument.py", "--serial " + SerialLine))
+                    {
+                        Assert.Equal(new[] { "上传参数失败,请检查连接状态后重新上传" }, Ui.Messages(1, () => Ui.Click(para, "BtnUpload")));
+                        Assert.Equal(new byte[] { 0, 0, 0, 30 }, main.modbusClient.Read("1006", 2).Content);
+                    }
                 });
             }
         }
