@@ -37,7 +37,10 @@ namespace C_Windows_1
             e.Graphics.Clear(this.BackColor); //清除控件的背景颜色
 
             //写上文本
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), 10, 1);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+            {
+                e.Graphics.DrawString(this.Text, this.Font, brush, 10, 1);
+            }
 
             //前面一条线，设置的自定义线条样式
             e.Graphics.DrawLine(Pens.DarkSlateGray, 1, textSize.Height / 2, 8, textSize.Height / 2);

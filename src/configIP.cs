@@ -36,7 +36,7 @@ namespace C_Windows_1
 
         private void configIP_Load(object sender, EventArgs e)
         {
-            // "XXX" is not a number, so saving without editing it throws in Convert.ToInt32 and
+            // "XXX" is not a number, so saving without editing it throws in Convert.ToByte and
             // ends in the catch below.
             IPAddress.Text = "192.168.1.XXX";
             IPGateway.Text = "192.168.1.1";
@@ -53,24 +53,24 @@ namespace C_Windows_1
                 string arg2 = array[1];
                 string arg3 = array[2];
                 string arg4 = array[3];
-                string arg5 = Convert.ToInt32(arg).ToString("x2") + Convert.ToInt32(arg2).ToString("x2");
-                string arg6 = Convert.ToInt32(arg3).ToString("x2") + Convert.ToInt32(arg4).ToString("x2");
+                string arg5 = Convert.ToByte(arg).ToString("x2") + Convert.ToByte(arg2).ToString("x2");
+                string arg6 = Convert.ToByte(arg3).ToString("x2") + Convert.ToByte(arg4).ToString("x2");
                 char[] separator2 = new char[1] { '.' };
                 array = IPGateway.Text.Split(separator2);
                 string arg7 = array[0];
                 string arg8 = array[1];
                 string arg9 = array[2];
                 string arg10 = array[3];
-                string arg11 = Convert.ToInt32(arg7).ToString("x2") + Convert.ToInt32(arg8).ToString("x2");
-                string arg12 = Convert.ToInt32(arg9).ToString("x2") + Convert.ToInt32(arg10).ToString("x2");
+                string arg11 = Convert.ToByte(arg7).ToString("x2") + Convert.ToByte(arg8).ToString("x2");
+                string arg12 = Convert.ToByte(arg9).ToString("x2") + Convert.ToByte(arg10).ToString("x2");
                 char[] separator3 = new char[1] { '.' };
                 array = SubnetMask.Text.Split(separator3);
                 string arg13 = array[0];
                 string arg14 = array[1];
                 string arg15 = array[2];
                 string arg16 = array[3];
-                string arg17 = Convert.ToInt32(arg13).ToString("x2") + Convert.ToInt32(arg14).ToString("x2");
-                string arg18 = Convert.ToInt32(arg15).ToString("x2") + Convert.ToInt32(arg16).ToString("x2");
+                string arg17 = Convert.ToByte(arg13).ToString("x2") + Convert.ToByte(arg14).ToString("x2");
+                string arg18 = Convert.ToByte(arg15).ToString("x2") + Convert.ToByte(arg16).ToString("x2");
                 // Frame: station, function 0x10, start register 0x0435, count 0x0007, byte count
                 // 0x0e (7 registers × 2 bytes = 14). That is two registers each for address,
                 // gateway and mask, then one for the flag.
