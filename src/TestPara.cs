@@ -339,8 +339,8 @@ namespace C_Windows_1
             try
             {
                 Parameters();
-                // The message depends only on this one-register read of 1006, made after the
-                // fields were filled. An exception from Parameters goes to the catch instead.
+                // A failed read in Parameters goes to the catch. Otherwise the message depends on
+                // this one-register read of 1006, made after the fields were filled.
                 OperateResult<byte[]> r = ((DeviceCommunication)Form1.f1.modbusClient).Read("1006", 1);
 
                 if (r.IsSuccess)
@@ -411,13 +411,17 @@ namespace C_Windows_1
         /// Reads registers 1006 to 1012 and 1013 to 1028 into Form1.ReadData, which is indexed by
         /// register address, then fills the fields from it. Times come back in tenths: 25 shows as
         /// 2.5. Float pairs pass the higher address first; the lower address holds the low word, as
-        /// XdrFloat writes it.
+        /// XdrFloat writes it. A failed read throws before any field is filled.
         /// </summary>
         public void Parameters()
         {
             //参数读取
-            Form1.f1.Modbusread(1006, 7, Form1.ReadData);
-            Form1.f1.Modbusread(1013, 16, Form1.ReadData);
+            bool read = Form1.f1.Modbusread(1006, 7, Form1.ReadData).IsSuccess;
+            read &= Form1.f1.Modbusread(1013, 16, Form1.ReadData).IsSuccess;
+            if (!read)
+            {
+                throw new Exception("参数读取失败");
+            }
 
             //充气时间
             FullTime.Text = ((double)Form1.ReadData[1006] / 10).ToString();

@@ -147,9 +147,13 @@ namespace C_Windows_1.Tests
                     Assert.Equal(3, Ui.Get<ComboBox>(para, "PUnit").SelectedIndex);
                     Assert.Equal(2, Ui.Get<ComboBox>(para, "LUnit").SelectedIndex);
 
-                    // A restarted instrument drops the link: the first write is lost, the others
+                    // A restarted instrument drops the link: the first exchange is lost, the others
                     // reconnect.
                     instrument.Dispose();
+                    using (new StandIn("instrument.py", "--serial " + SerialLine))
+                    {
+                        Assert.Equal(new[] { "参数读取失败" }, Ui.Messages(1, () => Ui.Click(para, "BtnRead")));
+                    }
                     using (new StandIn("instrument.py", "--serial " + SerialLine))
                     {
                         Assert.Equal(new[] { "上传参数失败,请检查连接状态后重新上传" }, Ui.Messages(1, () => Ui.Click(para, "BtnUpload")));
