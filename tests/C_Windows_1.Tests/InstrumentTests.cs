@@ -11,6 +11,11 @@ namespace C_Windows_1.Tests
     {
         private const string SerialLine = "/dev/ttyUSB90";
 
+        /// <summary>
+        /// 测试参数's text fields that 上传参数 sends and 读取参数 fills.
+        /// </summary>
+        internal static readonly string[] ParameterFields = { "FullTime", "BalanTime", "TestTime1", "ExhaustTime", "DelayTime1", "DelayTime2", "Evolume", "FPtoplimit", "FPlowlimit", "BLeakTPre", "BLeakLPre", "Leaktoplimit", "Leaklowlimit" };
+
         private static void ConnectNetwork(Form1 main)
         {
             main.UDPResults.Text = "1:127.0.0.1";
@@ -130,7 +135,7 @@ namespace C_Windows_1.Tests
                 {
                     ConnectNetwork(main);
                     TestPara para = Ui.Open<TestPara>(main, "TestParaMenu");
-                    string[] fields = { "FullTime", "BalanTime", "TestTime1", "ExhaustTime", "DelayTime1", "DelayTime2", "Evolume", "FPtoplimit", "FPlowlimit", "BLeakTPre", "BLeakLPre", "Leaktoplimit", "Leaklowlimit" };
+                    string[] fields = ParameterFields;
                     string[] values = { "2.5", "3", "4.5", "1", "0.5", "0.2", "12.5", "300", "250.5", "40", "-20", "15.25", "0.5" };
                     for (int i = 0; i < fields.Length; i++)
                     {

@@ -129,7 +129,7 @@ namespace C_Windows_1.Tests
             Ui.Run(main =>
             {
                 TestPara para = Ui.Open<TestPara>(main, "TestParaMenu");
-                foreach (string field in new[] { "FullTime", "BalanTime", "TestTime1", "ExhaustTime", "DelayTime1", "DelayTime2", "BLeakLPre", "BLeakTPre", "Evolume", "FPtoplimit", "FPlowlimit", "Leaktoplimit", "Leaklowlimit" })
+                foreach (string field in InstrumentTests.ParameterFields)
                 {
                     Ui.Get<TextBox>(para, field).Text = "1";
                 }
