@@ -47,46 +47,31 @@ namespace C_Windows_1
         {
             try
             {
-                char[] separator = new char[1] { '.' };
-                string[] array = IPAddress.Text.Split(separator);
-                string arg = array[0];
-                string arg2 = array[1];
-                string arg3 = array[2];
-                string arg4 = array[3];
-                string arg5 = Convert.ToByte(arg).ToString("x2") + Convert.ToByte(arg2).ToString("x2");
-                string arg6 = Convert.ToByte(arg3).ToString("x2") + Convert.ToByte(arg4).ToString("x2");
-                char[] separator2 = new char[1] { '.' };
-                array = IPGateway.Text.Split(separator2);
-                string arg7 = array[0];
-                string arg8 = array[1];
-                string arg9 = array[2];
-                string arg10 = array[3];
-                string arg11 = Convert.ToByte(arg7).ToString("x2") + Convert.ToByte(arg8).ToString("x2");
-                string arg12 = Convert.ToByte(arg9).ToString("x2") + Convert.ToByte(arg10).ToString("x2");
-                char[] separator3 = new char[1] { '.' };
-                array = SubnetMask.Text.Split(separator3);
-                string arg13 = array[0];
-                string arg14 = array[1];
-                string arg15 = array[2];
-                string arg16 = array[3];
-                string arg17 = Convert.ToByte(arg13).ToString("x2") + Convert.ToByte(arg14).ToString("x2");
-                string arg18 = Convert.ToByte(arg15).ToString("x2") + Convert.ToByte(arg16).ToString("x2");
+                string[] array = IPAddress.Text.Split('.');
+                string addressHigh = Convert.ToByte(array[0]).ToString("x2") + Convert.ToByte(array[1]).ToString("x2");
+                string addressLow = Convert.ToByte(array[2]).ToString("x2") + Convert.ToByte(array[3]).ToString("x2");
+                array = IPGateway.Text.Split('.');
+                string gatewayHigh = Convert.ToByte(array[0]).ToString("x2") + Convert.ToByte(array[1]).ToString("x2");
+                string gatewayLow = Convert.ToByte(array[2]).ToString("x2") + Convert.ToByte(array[3]).ToString("x2");
+                array = SubnetMask.Text.Split('.');
+                string maskHigh = Convert.ToByte(array[0]).ToString("x2") + Convert.ToByte(array[1]).ToString("x2");
+                string maskLow = Convert.ToByte(array[2]).ToString("x2") + Convert.ToByte(array[3]).ToString("x2");
                 // Frame: station, function 0x10, start register 0x0435, count 0x0007, byte count
                 // 0x0e (7 registers × 2 bytes = 14). That is two registers each for address,
                 // gateway and mask, then one for the flag.
-                string text = "0435";
-                string text2 = "0000";
-                string hexString = "0110" + text + "00070e" + arg5 + arg6 + arg11 + arg12 + arg17 + arg18 + text2;
+                string startRegister = "0435";
+                string fixedFlag;
+                string hexString;
                 // The last register is 0001 for a fixed address and 0000 otherwise.
                 if (FixedIP.Checked)
                 {
-                    text2 = "0001";
-                    hexString = Form1.station + "10" + text + "00070e" + arg5 + arg6 + arg11 + arg12 + arg17 + arg18 + text2;
+                    fixedFlag = "0001";
+                    hexString = Form1.station + "10" + startRegister + "00070e" + addressHigh + addressLow + gatewayHigh + gatewayLow + maskHigh + maskLow + fixedFlag;
                 }
                 else
                 {
-                    text2 = "0000";
-                    hexString = Form1.station + "10" + text + "00070e" + arg5 + arg6 + arg11 + arg12 + arg17 + arg18 + text2;
+                    fixedFlag = "0000";
+                    hexString = Form1.station + "10" + startRegister + "00070e" + addressHigh + addressLow + gatewayHigh + gatewayLow + maskHigh + maskLow + fixedFlag;
                 }
                 await Form1.f1.modbusClient.ReadAsync("0", 1);
                 HslCommunication.OperateResult<byte[]> operateResult = await Form1.f1.modbusClient.ReadFromCoreServerAsync(HslCommunication.BasicFramework.SoftBasic.HexStringToBytes(hexString));
