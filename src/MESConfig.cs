@@ -9,7 +9,7 @@ namespace C_Windows_1
         /// <summary>
         /// Full path of the INI file, set in ReadINI.
         /// </summary>
-        private string dialog;
+        private string iniPath;
 
         public MESConfig()
         {
@@ -47,20 +47,20 @@ namespace C_Windows_1
         /// </summary>
         private void Set()
         {
-            RegistryKey autoRun = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set", true);
-            if (autoRun == null)
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set", true);
+            if (registryKey == null)
             {
-                autoRun = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
+                registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
             }
-            autoRun.SetValue("appid", appid.Text);
-            autoRun.SetValue("appkey", appkey.Text);
-            autoRun.SetValue("method", method.Text);
-            autoRun.SetValue("dept", Dept.Text);
-            autoRun.SetValue("type", Type.Text);
-            autoRun.SetValue("model", Machinemodel.Text);
-            autoRun.SetValue("teststation", MESStation.Text);
-            autoRun.SetValue("url", URL.Text);
-            autoRun.Close();
+            registryKey.SetValue("appid", appid.Text);
+            registryKey.SetValue("appkey", appkey.Text);
+            registryKey.SetValue("method", method.Text);
+            registryKey.SetValue("dept", Dept.Text);
+            registryKey.SetValue("type", Type.Text);
+            registryKey.SetValue("model", Machinemodel.Text);
+            registryKey.SetValue("teststation", MESStation.Text);
+            registryKey.SetValue("url", URL.Text);
+            registryKey.Close();
         }
 
         /// <summary>
@@ -72,77 +72,77 @@ namespace C_Windows_1
         {
             // Opening the dialog creates the key if it is missing, even when the settings are
             // never applied.
-            RegistryKey autoRun = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set", true);
-            if (autoRun == null)
+            RegistryKey registryKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set", true);
+            if (registryKey == null)
             {
-                autoRun = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
+                registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
             }
-            autoRun.OpenSubKey("User");
-            if (autoRun.GetValue("url") == null)
+            registryKey.OpenSubKey("User");
+            if (registryKey.GetValue("url") == null)
             {
                 URL.Text = "https://mes-server.example/api";
             }
             else
             {
-                URL.Text = autoRun.GetValue("url").ToString();
+                URL.Text = registryKey.GetValue("url").ToString();
             }
-            if (autoRun.GetValue("appid") == null)
+            if (registryKey.GetValue("appid") == null)
             {
                 appid.Text = "YOUR_APP_ID";
             }
             else
             {
-                appid.Text = autoRun.GetValue("appid").ToString();
+                appid.Text = registryKey.GetValue("appid").ToString();
             }
-            if (autoRun.GetValue("appkey") == null)
+            if (registryKey.GetValue("appkey") == null)
             {
                 appkey.Text = "YOUR_APP_KEY";
             }
             else
             {
-                appkey.Text = autoRun.GetValue("appkey").ToString();
+                appkey.Text = registryKey.GetValue("appkey").ToString();
             }
-            if (autoRun.GetValue("method") == null)
+            if (registryKey.GetValue("method") == null)
             {
                 method.Text = "outrepair.importWRTresult";
             }
             else
             {
-                method.Text = autoRun.GetValue("method").ToString();
+                method.Text = registryKey.GetValue("method").ToString();
             }
-            if (autoRun.GetValue("dept") == null)
+            if (registryKey.GetValue("dept") == null)
             {
                 Dept.Text = "";
             }
             else
             {
-                Dept.Text = autoRun.GetValue("dept").ToString();
+                Dept.Text = registryKey.GetValue("dept").ToString();
             }
-            if (autoRun.GetValue("type") == null)
+            if (registryKey.GetValue("type") == null)
             {
                 Type.Text = "";
             }
             else
             {
-                Type.Text = autoRun.GetValue("type").ToString();
+                Type.Text = registryKey.GetValue("type").ToString();
             }
-            if (autoRun.GetValue("model") == null)
+            if (registryKey.GetValue("model") == null)
             {
                 Machinemodel.Text = "";
             }
             else
             {
-                Machinemodel.Text = autoRun.GetValue("model").ToString();
+                Machinemodel.Text = registryKey.GetValue("model").ToString();
             }
-            if (autoRun.GetValue("teststation") == null)
+            if (registryKey.GetValue("teststation") == null)
             {
                 MESStation.Text = "";
             }
             else
             {
-                MESStation.Text = autoRun.GetValue("teststation").ToString();
+                MESStation.Text = registryKey.GetValue("teststation").ToString();
             }
-            autoRun.Close();
+            registryKey.Close();
         }
         /// <summary>
         /// The choice lists come from MesParas.ini beside the executable. The file is seeded only
@@ -150,8 +150,8 @@ namespace C_Windows_1
         /// </summary>
         private void ReadINI()
         {
-            dialog = AppDomain.CurrentDomain.BaseDirectory + "MesParas.ini";
-            ConfigINI root = new ConfigINI(dialog);
+            iniPath = AppDomain.CurrentDomain.BaseDirectory + "MesParas.ini";
+            ConfigINI root = new ConfigINI(iniPath);
             if (!root.ExistINIFile())
             {
                 // This seeds 4 types and 30 models. model4 to model30 all hold the same text, so
