@@ -240,16 +240,16 @@ namespace C_Windows_1
             //计算CRC校验
             for (i = 0; i < length; i++)
             {
-                Crc16 ^= (ushort)(modbusdata[i] & 0xFF);
+                Crc16 ^= modbusdata[i] & 0xFF;
                 for (j = 0; j < 8; j++)
                 {
                     if ((Crc16 & 0x01) == 1)
                     {
-                        Crc16 = (ushort)((Crc16 >> 1) ^ 0xA001);
+                        Crc16 = (Crc16 >> 1) ^ 0xA001;
                     }
                     else
                     {
-                        Crc16 = (ushort)(Crc16 >> 1);
+                        Crc16 = Crc16 >> 1;
                     }
                 }
             }

@@ -1,5 +1,4 @@
 using HslCommunication;
-using HslCommunication.Core.Device;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -226,27 +225,27 @@ namespace C_Windows_1
                         bool written = true;
                         //充气时间
                         short a1 = Convert.ToInt16(Convert.ToDouble(FullTime.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1006", a1).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1006", a1).IsSuccess;
 
                         //平衡时间
                         short a2 = Convert.ToInt16(Convert.ToDouble(BalanTime.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1007", a2).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1007", a2).IsSuccess;
 
                         //测试时间
                         short a3 = Convert.ToInt16(Convert.ToDouble(TestTime1.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1008", a3).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1008", a3).IsSuccess;
 
                         //排气时间
                         short a4 = Convert.ToInt16(Convert.ToDouble(ExhaustTime.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1009", a4).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1009", a4).IsSuccess;
 
                         //延迟时间1
                         short a5 = Convert.ToInt16(Convert.ToDouble(DelayTime1.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1011", a5).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1011", a5).IsSuccess;
 
                         //延迟时间2
                         short a6 = Convert.ToInt16(Convert.ToDouble(DelayTime2.Text) * 10);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1012", a6).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1012", a6).IsSuccess;
 
                         //被测压力漏率量程上限
                         List<byte> ab5 = new List<byte>();
@@ -254,54 +253,54 @@ namespace C_Windows_1
                         // from 1013 to 1025.
                         ab5.AddRange(XdrFloat(Convert.ToSingle(BLeakTPre.Text)));//被测腔压力上限
                         byte[] test5 = ab5.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1017", test5).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1017", test5).IsSuccess;
 
                         //被测压力漏率量程下限
                         List<byte> ab6 = new List<byte>();
                         ab6.AddRange(XdrFloat(Convert.ToSingle(BLeakLPre.Text)));//被测腔压力下限
                         byte[] test6 = ab6.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1019", test6).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1019", test6).IsSuccess;
 
                         //等效容积
                         List<byte> ab7 = new List<byte>();
                         ab7.AddRange(XdrFloat(Convert.ToSingle(Evolume.Text)));//等效容积
                         byte[] test7 = ab7.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1025", test7).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1025", test7).IsSuccess;
 
                         //定值量程上限
                         List<byte> ab8 = new List<byte>();
                         ab8.AddRange(XdrFloat(Convert.ToSingle(FPtoplimit.Text)));//定值量程上限
                         byte[] test8 = ab8.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1013", test8).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1013", test8).IsSuccess;
 
                         //定值量程下限
                         List<byte> ab9 = new List<byte>();
                         ab9.AddRange(XdrFloat(Convert.ToSingle(FPlowlimit.Text)));//定值量程下限
                         byte[] test9 = ab9.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1015", test9).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1015", test9).IsSuccess;
 
                         //压降量程上限
                         List<byte> ab10 = new List<byte>();
                         ab10.AddRange(XdrFloat(Convert.ToSingle(Leaktoplimit.Text)));//压降量程上限
                         byte[] test10 = ab10.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1021", test10).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1021", test10).IsSuccess;
 
                         //压降量程下限
                         List<byte> ab11 = new List<byte>();
                         ab11.AddRange(XdrFloat(Convert.ToSingle(Leaklowlimit.Text)));//压降量程下限
                         byte[] test11 = ab11.ToArray();
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1023", test11).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1023", test11).IsSuccess;
 
                         //压力单位
                         ushort bb12 = Convert.ToUInt16(PUnit.SelectedIndex);
-                        written &= ((DeviceCommunication)Form1.f1.modbusClient).Write("1027", bb12).IsSuccess;
+                        written &= Form1.f1.modbusClient.Write("1027", bb12).IsSuccess;
 
                         //泄漏量单位
                         ushort bb13 = Convert.ToUInt16(LUnit.SelectedIndex);
                         // Units go out as the list index. A unit typed in rather than picked
                         // leaves SelectedIndex at -1, so Convert.ToUInt16 throws OverflowException
                         // and the catch shows it.
-                        operateResult = ((DeviceCommunication)Form1.f1.modbusClient).Write("1028", bb13);
+                        operateResult = Form1.f1.modbusClient.Write("1028", bb13);
 
                         if (written && operateResult.IsSuccess)
                         {
@@ -341,7 +340,7 @@ namespace C_Windows_1
                 Parameters();
                 // A failed read in Parameters goes to the catch. Otherwise the message depends on
                 // this one-register read of 1006, made after the fields were filled.
-                OperateResult<byte[]> r = ((DeviceCommunication)Form1.f1.modbusClient).Read("1006", 1);
+                OperateResult<byte[]> r = Form1.f1.modbusClient.Read("1006", 1);
 
                 if (r.IsSuccess)
                 {
@@ -367,7 +366,7 @@ namespace C_Windows_1
             try
             {
                 //开关量1
-                OperateResult<bool> operateResult = ((DeviceCommunication)Form1.f1.modbusClient).ReadBool(Convert.ToString(sta));
+                OperateResult<bool> operateResult = Form1.f1.modbusClient.ReadBool(Convert.ToString(sta));
                 // sta is both the coil address and the index into shangweiji, so the array must be
                 // longer than sta. A failed read leaves the element unchanged.
                 if (operateResult.IsSuccess)
@@ -463,10 +462,10 @@ namespace C_Windows_1
             Leaklowlimit.Text = Form1.TwoUInt16ToFloat(Form1.ReadData[1024], Form1.ReadData[1023]).ToString();
 
             //压力单位
-            this.PUnit.SelectedIndex = (int)Form1.ReadData[1027];
+            this.PUnit.SelectedIndex = Form1.ReadData[1027];
 
             //泄漏量单位
-            this.LUnit.SelectedIndex = (int)Form1.ReadData[1028];
+            this.LUnit.SelectedIndex = Form1.ReadData[1028];
 
             // The unit labels copy the combo text, so they must be set after SelectedIndex. A
             // stored index outside the list (0 to 7 for pressure, 0 to 6 for leak) throws
@@ -836,7 +835,7 @@ namespace C_Windows_1
             int modbus_crc = 0xFFFF;
             for (int i = 0; i < length; i++)
             {
-                modbus_crc ^= (int)(modbusdata[i] & 0xFF);
+                modbus_crc ^= modbusdata[i] & 0xFF;
                 for (int j = 0; j < 8; j++)
                 {
                     if ((modbus_crc & 1) == 1)
@@ -902,18 +901,18 @@ namespace C_Windows_1
                 Form1.f1.CH1.Open();
                 if (Test_Type.SelectedIndex == 0)
                 {
-                    operateResult4 = ((DeviceCommunication)Form1.f1.CH1).Write("605", false);
+                    operateResult4 = Form1.f1.CH1.Write("605", false);
                     if (operateResult4.IsSuccess)
                     {
-                        ((DeviceCommunication)Form1.f1.CH1).Write("604", true);
+                        Form1.f1.CH1.Write("604", true);
                     }
                 }
                 if (Test_Type.SelectedIndex == 1)
                 {
-                    operateResult24 = ((DeviceCommunication)Form1.f1.CH1).Write("604", false);
+                    operateResult24 = Form1.f1.CH1.Write("604", false);
                     if (operateResult24.IsSuccess)
                     {
-                        ((DeviceCommunication)Form1.f1.CH1).Write("605", true);
+                        Form1.f1.CH1.Write("605", true);
                     }
                 }
 
@@ -922,28 +921,28 @@ namespace C_Windows_1
             {
                 if (Test_Type.SelectedIndex == 0)
                 {
-                    operateResult1 = ((DeviceCommunication)Form1.f1.CH1).Write("605", false);
+                    operateResult1 = Form1.f1.CH1.Write("605", false);
                     if (operateResult1.IsSuccess)
                     {
-                        ((DeviceCommunication)Form1.f1.CH1).Write("604", true);
+                        Form1.f1.CH1.Write("604", true);
                     }
                 }
                 // With the port already open, any index other than 1, including no selection, ends
                 // with 605 off and 604 on.
                 if (Test_Type.SelectedIndex == 1)
                 {
-                    operateResult2 = ((DeviceCommunication)Form1.f1.CH1).Write("604", false);
+                    operateResult2 = Form1.f1.CH1.Write("604", false);
                     if (operateResult2.IsSuccess)
                     {
-                        ((DeviceCommunication)Form1.f1.CH1).Write("605", true);
+                        Form1.f1.CH1.Write("605", true);
                     }
                 }
                 else
                 {
-                    operateResult3 = ((DeviceCommunication)Form1.f1.CH1).Write("605", false);
+                    operateResult3 = Form1.f1.CH1.Write("605", false);
                     if (operateResult3.IsSuccess)
                     {
-                        ((DeviceCommunication)Form1.f1.CH1).Write("604", true);
+                        Form1.f1.CH1.Write("604", true);
                     }
                 }
             }
