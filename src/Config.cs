@@ -72,7 +72,6 @@ namespace C_Windows_1
             {
                 registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
             }
-            registryKey.OpenSubKey("User");
             if (registryKey.GetValue("station") == null)
             {
                 // The defaults match the note shown in the dialog: station 01, length 13, length

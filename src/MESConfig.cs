@@ -77,7 +77,6 @@ namespace C_Windows_1
             {
                 registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\PMD\\1.0\\User-LL18-Set");
             }
-            registryKey.OpenSubKey("User");
             if (registryKey.GetValue("url") == null)
             {
                 URL.Text = "https://mes-server.example/api";

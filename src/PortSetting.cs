@@ -458,7 +458,6 @@ namespace C_Windows_1
 
 
             }
-            RegistryKey app = regKey.OpenSubKey("User");
 
             if (regKey.GetValue("port") == null)
                 PortNum.Text = "";

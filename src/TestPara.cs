@@ -1034,7 +1034,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("fulltime" + i.ToString()).ToString();
                 this.FullTime.Text = st;
             }
@@ -1046,7 +1045,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("balantime" + i.ToString()).ToString();
                 this.BalanTime.Text = st;
             }
@@ -1056,7 +1054,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("testtime1" + i.ToString()).ToString();
                 this.TestTime1.Text = st;
             }
@@ -1066,7 +1063,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("testtime2" + i.ToString()).ToString();
                 this.TestTime2.Text = st;
             }
@@ -1076,7 +1072,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("exhausttime" + i.ToString()).ToString();
                 this.ExhaustTime.Text = st;
             }
@@ -1087,7 +1082,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("bypasstime" + i.ToString()).ToString();
                 this.BypassTime.Text = st;
             }
@@ -1097,7 +1091,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("delaytime1" + i.ToString()).ToString();
                 this.DelayTime1.Text = st;
             }
@@ -1107,7 +1100,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("delaytime2" + i.ToString()).ToString();
                 this.DelayTime2.Text = st;
             }
@@ -1117,7 +1109,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("evolume" + i.ToString()).ToString();
                 this.Evolume.Text = st;
             }
@@ -1127,7 +1118,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("paraname" + i.ToString()).ToString();
                 this.ParaName.Text = st;
             }
@@ -1137,7 +1127,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("fptoplimit" + i.ToString()).ToString();
                 this.FPtoplimit.Text = st;
             }
@@ -1147,7 +1136,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("fplowlimit" + i.ToString()).ToString();
                 this.FPlowlimit.Text = st;
             }
@@ -1157,7 +1145,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("blptoplimit" + i.ToString()).ToString();
                 this.BLeakTPre.Text = st;
             }
@@ -1167,7 +1154,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("blplowlimit" + i.ToString()).ToString();
                 this.BLeakLPre.Text = st;
             }
@@ -1177,7 +1163,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("leaktoplimit" + i.ToString()).ToString();
                 this.Leaktoplimit.Text = st;
             }
@@ -1187,7 +1172,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("leaklowlimit" + i.ToString()).ToString();
                 this.Leaklowlimit.Text = st;
             }
@@ -1197,7 +1181,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("bbalantime" + i.ToString()).ToString();
                 this.BBalanTime.Text = st;
             }
@@ -1207,7 +1190,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("sbalantime" + i.ToString()).ToString();
                 this.SBalanTime.Text = st;
             }
@@ -1217,7 +1199,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("punit" + i.ToString()).ToString();
                 // The integer saved by SetParameters comes back through ToString. A stored -1
                 // clears the selection; an index beyond the list throws
@@ -1230,7 +1211,6 @@ namespace C_Windows_1
             }
             else
             {
-                RegistryKey key = Reg.OpenSubKey("User");
                 string st = Reg.GetValue("lunit" + i.ToString()).ToString();
                 this.LUnit.SelectedIndex = Convert.ToInt32(st);
             }
