@@ -187,9 +187,9 @@ namespace C_Windows_1
 
                 // Station.Text must be exactly two hex digits, or every later byte shifts. For
                 // "01" the frame is 01 03 00 19 00 01: function 03, start 0x0019, count 1.
-                string test = Form1.f1.Station.Text + "0300190001";
-                Byte[] SendMessage = StrtoHexbyte(test);
-                int CRC16 = Crc16_Modbus(SendMessage, SendMessage.Length);
+                string request = Form1.f1.Station.Text + "0300190001";
+                Byte[] requestBytes = StrtoHexbyte(request);
+                int CRC16 = Crc16_Modbus(requestBytes, requestBytes.Length);
                 string CRCH = Convert.ToString((CRC16 >> 8) & 0xFF, 16);
                 string CRCL = Convert.ToString(CRC16 & 0xFF, 16);
                 // Convert.ToString(..., 16) gives lowercase hex without padding, so 0x0A becomes
@@ -205,17 +205,17 @@ namespace C_Windows_1
                 }
 
                 // Modbus puts the CRC low byte first. For CRC 0x0A5C the frame ends in "5c0a".
-                SendText.Text = test + CRCL + CRCH;
+                SendText.Text = request + CRCL + CRCH;
 
 
                 string str_send = SendText.Text;
                 if (str_send.Length > 0)    //输入非空
                 {
 
-                    byte[] ss = StrtoHexbyte(str_send);
+                    byte[] buff = StrtoHexbyte(str_send);
                     
                    
-                    TestPort1.Write(ss, 0, ss.Length);//写入数据，参数（要写入的数据，写入起始索引，长度）
+                    TestPort1.Write(buff, 0, buff.Length);//写入数据，参数（要写入的数据，写入起始索引，长度）
 
                 }
 
@@ -332,11 +332,11 @@ namespace C_Windows_1
         private void Stagenum()
         {
 
-            string str_send = ReceiveText.Text.Replace(" ", "");
+            string str_receive = ReceiveText.Text.Replace(" ", "");
 
-            if (str_send.Length > 10)
+            if (str_receive.Length > 10)
             {
-                if (str_send.Substring(2, 2) == "03")
+                if (str_receive.Substring(2, 2) == "03")
                 {
                     Form1.f1.SerialPort1.BaudRate = int.Parse(Baudrate.Text);
                     Form1.f1.SerialPort1.PortName = PortNum.Text;

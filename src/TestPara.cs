@@ -791,27 +791,25 @@ namespace C_Windows_1
         /// </summary>
         private void Send()
         {
-            string zz1;
-            zz1 = this.SendText.Text;
-            Byte[] matchassemlyVersion = StrtoHexbyte(zz1);//发送数据转为16进制数数组
+            Byte[] frame = StrtoHexbyte(this.SendText.Text);//发送数据转为16进制数数组
             // Modbus RTU CRC over the frame without its checksum. It is sent low byte first: for
             // 01 03 00 00 00 01 the CRC is 0x0A84, so "840A" is appended.
-            int i = Crc16_Modbus(matchassemlyVersion, matchassemlyVersion.Length);/*CRC校验*/
+            int crc = Crc16_Modbus(frame, frame.Length);/*CRC校验*/
             // Convert.ToString with base 16 gives lowercase digits without padding. Single digits
             // are padded so every byte stays two characters, which StrtoHexbyte needs.
-            string ff = Convert.ToString((i >> 8) & 0xFF, 16);
-            string gg = Convert.ToString((i & 0xFF), 16);   //获取低8位
-            if (ff.Length == 1)
+            string crcHigh = Convert.ToString((crc >> 8) & 0xFF, 16);
+            string crcLow = Convert.ToString((crc & 0xFF), 16);   //获取低8位
+            if (crcHigh.Length == 1)
             {
-                ff = "0" + ff;
+                crcHigh = "0" + crcHigh;
             }
-            if (gg.Length == 1)
+            if (crcLow.Length == 1)
             {
-                gg = "0" + gg;
+                crcLow = "0" + crcLow;
             }
             // The CRC is appended to SendText itself, so the text must be set fresh before each
             // send, as the timer handlers do.
-            this.SendText.Text = this.SendText.Text + gg + ff;
+            this.SendText.Text = this.SendText.Text + crcLow + crcHigh;
 
             string s = this.SendText.Text;
             if (s.Length > 0)
