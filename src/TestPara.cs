@@ -574,132 +574,132 @@ namespace C_Windows_1
                     // 5 are the station, function code and byte count, so the data begins at
                     // character 6. Each register takes four characters, so character 26 starts the
                     // sixth register.
-                    string s = ReceiveText.Text;
+                    string reply = ReceiveText.Text;
 
                     //设备编号
-                    string a = s.Substring(8, 2);
+                    string hex1 = reply.Substring(8, 2);
                     // Within each register of the name, the second byte is taken before the first,
                     // so the characters come out low byte first.
-                    string a1 = s.Substring(6, 2);
-                    uint c1 = Convert.ToUInt32(a, 16);
-                    byte[] bytes = BitConverter.GetBytes(c1);
-                    string aa1 = Encoding.ASCII.GetString(bytes);
+                    string hex2 = reply.Substring(6, 2);
+                    uint code1 = Convert.ToUInt32(hex1, 16);
+                    byte[] bytes1 = BitConverter.GetBytes(code1);
+                    string char1 = Encoding.ASCII.GetString(bytes1);
 
-                    uint c2 = Convert.ToUInt32(a1, 16);
-                    byte[] bytes1 = BitConverter.GetBytes(c2);
-                    string aa2 = Encoding.ASCII.GetString(bytes1);
+                    uint code2 = Convert.ToUInt32(hex2, 16);
+                    byte[] bytes2 = BitConverter.GetBytes(code2);
+                    string char2 = Encoding.ASCII.GetString(bytes2);
 
-                    string aaa1 = s.Substring(12, 2);
-                    string aaa1_7 = s.Substring(10, 2);
-                    uint x1 = Convert.ToUInt32(aaa1, 16);
+                    string hex3 = reply.Substring(12, 2);
+                    string hex4 = reply.Substring(10, 2);
+                    uint code3 = Convert.ToUInt32(hex3, 16);
 
-                    byte[] byte5 = BitConverter.GetBytes(x1);
-                    string cs = Encoding.ASCII.GetString(byte5);
-                    uint x2 = Convert.ToUInt32(aaa1_7, 16);
-                    byte[] byte1 = BitConverter.GetBytes(x2);
-                    string cs2 = Encoding.ASCII.GetString(byte1);
+                    byte[] bytes3 = BitConverter.GetBytes(code3);
+                    string char3 = Encoding.ASCII.GetString(bytes3);
+                    uint code4 = Convert.ToUInt32(hex4, 16);
+                    byte[] bytes4 = BitConverter.GetBytes(code4);
+                    string char4 = Encoding.ASCII.GetString(bytes4);
 
-                    string aaa2 = s.Substring(16, 2);
-                    string aaa2_8 = s.Substring(14, 2);
-                    uint z1 = Convert.ToUInt32(aaa2, 16);
-                    byte[] byte6 = BitConverter.GetBytes(z1);
-                    string cs3 = Encoding.ASCII.GetString(byte6);
-                    uint z2 = Convert.ToUInt32(aaa2_8, 16);
-                    byte[] byte2 = BitConverter.GetBytes(z2);
-                    string cs4 = Encoding.ASCII.GetString(byte2);
+                    string hex5 = reply.Substring(16, 2);
+                    string hex6 = reply.Substring(14, 2);
+                    uint code5 = Convert.ToUInt32(hex5, 16);
+                    byte[] bytes5 = BitConverter.GetBytes(code5);
+                    string char5 = Encoding.ASCII.GetString(bytes5);
+                    uint code6 = Convert.ToUInt32(hex6, 16);
+                    byte[] bytes6 = BitConverter.GetBytes(code6);
+                    string char6 = Encoding.ASCII.GetString(bytes6);
 
-                    string aaa3 = s.Substring(20, 2);
-                    string aaa3_9 = s.Substring(18, 2);
-                    uint v1 = Convert.ToUInt32(aaa3, 16);
-                    byte[] byte7 = BitConverter.GetBytes(v1);
-                    string cs5 = Encoding.ASCII.GetString(byte7);
-                    uint v2 = Convert.ToUInt32(aaa3_9, 16);
-                    byte[] byte3 = BitConverter.GetBytes(v2);
-                    string cs6 = Encoding.ASCII.GetString(byte3);
+                    string hex7 = reply.Substring(20, 2);
+                    string hex8 = reply.Substring(18, 2);
+                    uint code7 = Convert.ToUInt32(hex7, 16);
+                    byte[] bytes7 = BitConverter.GetBytes(code7);
+                    string char7 = Encoding.ASCII.GetString(bytes7);
+                    uint code8 = Convert.ToUInt32(hex8, 16);
+                    byte[] bytes8 = BitConverter.GetBytes(code8);
+                    string char8 = Encoding.ASCII.GetString(bytes8);
 
-                    string aaa4 = s.Substring(24, 2);
-                    string aaa4_10 = s.Substring(22, 2);
-                    uint b1 = Convert.ToUInt32(aaa4, 16);
-                    byte[] byte8 = BitConverter.GetBytes(b1);
-                    string cs7 = Encoding.ASCII.GetString(byte8);
-                    uint b2 = Convert.ToUInt32(aaa4_10, 16);
-                    byte[] byte4 = BitConverter.GetBytes(b2);
-                    string cs8 = Encoding.ASCII.GetString(byte4);
+                    string hex9 = reply.Substring(24, 2);
+                    string hex10 = reply.Substring(22, 2);
+                    uint code9 = Convert.ToUInt32(hex9, 16);
+                    byte[] bytes9 = BitConverter.GetBytes(code9);
+                    string char9 = Encoding.ASCII.GetString(bytes9);
+                    uint code10 = Convert.ToUInt32(hex10, 16);
+                    byte[] bytes10 = BitConverter.GetBytes(code10);
+                    string char10 = Encoding.ASCII.GetString(bytes10);
 
                     //取字符串拼接
-                    ParaName.Text = aa1;
-                    ParaName.Text += aa2;
-                    ParaName.Text += cs;
-                    ParaName.Text += cs2;
-                    ParaName.Text += cs3;
-                    ParaName.Text += cs4;
-                    ParaName.Text += cs5;
-                    ParaName.Text += cs6;
-                    ParaName.Text += cs7;
-                    ParaName.Text += cs8;
+                    ParaName.Text = char1;
+                    ParaName.Text += char2;
+                    ParaName.Text += char3;
+                    ParaName.Text += char4;
+                    ParaName.Text += char5;
+                    ParaName.Text += char6;
+                    ParaName.Text += char7;
+                    ParaName.Text += char8;
+                    ParaName.Text += char9;
+                    ParaName.Text += char10;
                     //充气时间
-                    string aa3 = s.Substring(26, 4);
+                    string fullTimeHex = reply.Substring(26, 4);
                     //平衡时间
-                    string aaa7 = s.Substring(30, 4);
+                    string balanTimeHex = reply.Substring(30, 4);
                     //测试时间1
-                    string aaa6 = s.Substring(34, 4);
+                    string testTime1Hex = reply.Substring(34, 4);
                     //排气时间
-                    string b = s.Substring(38, 4);
+                    string exhaustTimeHex = reply.Substring(38, 4);
                     //旁通时间
-                    string c = s.Substring(42, 4);
+                    string bypassTimeHex = reply.Substring(42, 4);
                     //延时时间1
-                    string d = s.Substring(46, 4);
+                    string delayTime1Hex = reply.Substring(46, 4);
                     //延时时间2
-                    string e = s.Substring(50, 4);
+                    string delayTime2Hex = reply.Substring(50, 4);
                     //双腔平衡时间
-                    string f = s.Substring(62, 4);
+                    string bBalanTimeHex = reply.Substring(62, 4);
                     //单腔平衡时间
-                    string g = s.Substring(66, 4);
+                    string sBalanTimeHex = reply.Substring(66, 4);
                     //被测压力量程上限
-                    string h = s.Substring(70, 4);
+                    string bLeakTPreHex = reply.Substring(70, 4);
                     //被测压力量程下限
-                    string i = s.Substring(74, 4);
+                    string bLeakLPreHex = reply.Substring(74, 4);
                     //压力单位
-                    string j = s.Substring(90, 4);
+                    string pUnitHex = reply.Substring(90, 4);
                     //泄漏量单位
-                    string k = s.Substring(86, 4);
+                    string lUnitHex = reply.Substring(86, 4);
                     // Holds the raw 16-bit lower limit so its sign can be checked below. Values
                     // above 32767 have the high bit set.
-                    int o = (Convert.ToInt32(i, 16));
+                    int bLeakLPreValue = Convert.ToInt32(bLeakLPreHex, 16);
 
                     // int.Parse followed by integer division drops the tenth: 0x0019 (25) shows as
                     // 2. ExhaustTime and the two delays divide as double, so 25 shows there as
                     // 2.5.
-                    FullTime.Text = (int.Parse(aa3, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    BalanTime.Text = (int.Parse(aaa7, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    TestTime1.Text = (int.Parse(aaa6, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    ExhaustTime.Text = (Convert.ToDouble(Convert.ToInt32(b, 16)) / 10).ToString();
-                    this.BypassTime.Text = (int.Parse(c, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    double y1 = int.Parse(d, System.Globalization.NumberStyles.HexNumber);
-                    double y2 = int.Parse(e, System.Globalization.NumberStyles.HexNumber);
-                    this.DelayTime1.Text = (y1 / 10).ToString();
-                    this.DelayTime2.Text = (y2 / 10).ToString();
-                    this.BBalanTime.Text = (int.Parse(f, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    this.SBalanTime.Text = (int.Parse(g, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
-                    this.BLeakTPre.Text = (int.Parse(h, System.Globalization.NumberStyles.HexNumber)).ToString();
-                    if (o > 32767)
+                    FullTime.Text = (int.Parse(fullTimeHex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    BalanTime.Text = (int.Parse(balanTimeHex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    TestTime1.Text = (int.Parse(testTime1Hex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    ExhaustTime.Text = (Convert.ToDouble(Convert.ToInt32(exhaustTimeHex, 16)) / 10).ToString();
+                    this.BypassTime.Text = (int.Parse(bypassTimeHex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    double delay1 = int.Parse(delayTime1Hex, System.Globalization.NumberStyles.HexNumber);
+                    double delay2 = int.Parse(delayTime2Hex, System.Globalization.NumberStyles.HexNumber);
+                    this.DelayTime1.Text = (delay1 / 10).ToString();
+                    this.DelayTime2.Text = (delay2 / 10).ToString();
+                    this.BBalanTime.Text = (int.Parse(bBalanTimeHex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    this.SBalanTime.Text = (int.Parse(sBalanTimeHex, System.Globalization.NumberStyles.HexNumber) / 10).ToString();
+                    this.BLeakTPre.Text = (int.Parse(bLeakTPreHex, System.Globalization.NumberStyles.HexNumber)).ToString();
+                    if (bLeakLPreValue > 32767)
                     {
                         // The high bit is set, so the 16-bit value is negative. Padding to sixteen
                         // hex digits with F makes Convert.ToInt64 read it as a 64-bit two's
                         // complement number: FF38 becomes FFFFFFFFFFFFFF38, which is -200.
-                        string xx = "FFFFFFFFFFFF" + i;
-                        long x = Convert.ToInt64(xx, 16);
-                        this.BLeakLPre.Text = x.ToString();
+                        string paddedHex = "FFFFFFFFFFFF" + bLeakLPreHex;
+                        long negativeValue = Convert.ToInt64(paddedHex, 16);
+                        this.BLeakLPre.Text = negativeValue.ToString();
                     }
                     else
                     {
-                        this.BLeakLPre.Text = (int.Parse(i, System.Globalization.NumberStyles.HexNumber)).ToString();
+                        this.BLeakLPre.Text = (int.Parse(bLeakLPreHex, System.Globalization.NumberStyles.HexNumber)).ToString();
                     }
 
                     // The leak unit comes before the pressure unit in the reply, at characters 86
                     // and 90. An index outside the list throws ArgumentOutOfRangeException.
-                    LUnit.SelectedIndex = (int.Parse(k, System.Globalization.NumberStyles.HexNumber));
-                    PUnit.SelectedIndex = (int.Parse(j, System.Globalization.NumberStyles.HexNumber));
+                    LUnit.SelectedIndex = (int.Parse(lUnitHex, System.Globalization.NumberStyles.HexNumber));
+                    PUnit.SelectedIndex = (int.Parse(pUnitHex, System.Globalization.NumberStyles.HexNumber));
 
                     label24.Text = this.PUnit.Text;
                     label25.Text = this.PUnit.Text;
@@ -707,58 +707,58 @@ namespace C_Windows_1
                     label29.Text = this.LUnit.Text;
 
                     //定值量程上限
-                    string p = s.Substring(54, 4);
-                    string q = s.Substring(58, 4);
+                    string fpToplimitLow = reply.Substring(54, 4);
+                    string fpToplimitHigh = reply.Substring(58, 4);
                     // The second register goes first so it becomes the high word of the uint. With
-                    // p "0000" and q "3F80" the string is "3F800000", and GetBytes followed by
-                    // ToSingle turns that into 1.0. Every float below uses the same order,
-                    // matching the word order XdrFloat writes.
-                    string yy5 = q + p;
+                    // fpToplimitLow "0000" and fpToplimitHigh "3F80" the string is "3F800000", and
+                    // GetBytes followed by ToSingle turns that into 1.0. Every float below uses the
+                    // same order, matching the word order XdrFloat writes.
+                    string fpToplimitHex = fpToplimitHigh + fpToplimitLow;
 
                     //泄漏量上限
-                    string pp = s.Substring(78, 4);
-                    string qq = s.Substring(82, 4);
-                    string rr = qq + pp;
+                    string leakToplimitLow = reply.Substring(78, 4);
+                    string leakToplimitHigh = reply.Substring(82, 4);
+                    string leakToplimitHex = leakToplimitHigh + leakToplimitLow;
                     //等效容积
-                    string pp2 = s.Substring(94, 4);
-                    string qq2 = s.Substring(98, 4);
-                    string rr3 = qq2 + pp2;
+                    string evolumeLow = reply.Substring(94, 4);
+                    string evolumeHigh = reply.Substring(98, 4);
+                    string evolumeHex = evolumeHigh + evolumeLow;
 
                     //泄漏量下限
-                    string pp3 = s.Substring(102, 4);
-                    string qq3 = s.Substring(106, 4);
-                    string rr2 = qq3 + pp3;
+                    string leakLowlimitLow = reply.Substring(102, 4);
+                    string leakLowlimitHigh = reply.Substring(106, 4);
+                    string leakLowlimitHex = leakLowlimitHigh + leakLowlimitLow;
 
                     //定值量程下限
-                    string pp4 = s.Substring(110, 4);
-                    string qq4 = s.Substring(114, 4);
-                    string rr4 = qq4 + pp4;
+                    string fpLowlimitLow = reply.Substring(110, 4);
+                    string fpLowlimitHigh = reply.Substring(114, 4);
+                    string fpLowlimitHex = fpLowlimitHigh + fpLowlimitLow;
 
                     // Single register at character 118. Integer division applies here too, so
                     // 0x001E (30) shows as 3.
-                    string tt3 = s.Substring(118, 4);
-                    int tt4 = Convert.ToInt32(tt3, 16) / 10;
-                    TestTime2.Text = (tt4).ToString();
+                    string testTime2Hex = reply.Substring(118, 4);
+                    int testTime2 = Convert.ToInt32(testTime2Hex, 16) / 10;
+                    TestTime2.Text = testTime2.ToString();
 
-                    uint uintvalue0 = System.Convert.ToUInt32(yy5, 16);
-                    this.FPtoplimit.Text = BitConverter.ToSingle(System.BitConverter.GetBytes(uintvalue0), 0).ToString();
+                    uint fpToplimitBits = Convert.ToUInt32(fpToplimitHex, 16);
+                    this.FPtoplimit.Text = BitConverter.ToSingle(BitConverter.GetBytes(fpToplimitBits), 0).ToString();
 
 
-                    uint uintvalue1 = System.Convert.ToUInt32(rr, 16);
-                    this.Leaktoplimit.Text = BitConverter.ToSingle(System.BitConverter.GetBytes(uintvalue1), 0).ToString();
+                    uint leakToplimitBits = Convert.ToUInt32(leakToplimitHex, 16);
+                    this.Leaktoplimit.Text = BitConverter.ToSingle(BitConverter.GetBytes(leakToplimitBits), 0).ToString();
 
                     //等效容积
-                    uint uintvalue2 = System.Convert.ToUInt32(rr3, 16);
-                    this.Evolume.Text = BitConverter.ToSingle(System.BitConverter.GetBytes(uintvalue2), 0).ToString();
+                    uint evolumeBits = Convert.ToUInt32(evolumeHex, 16);
+                    this.Evolume.Text = BitConverter.ToSingle(BitConverter.GetBytes(evolumeBits), 0).ToString();
 
                     //泄漏量下限
-                    uint uintvalue4 = System.Convert.ToUInt32(rr2, 16);
-                    this.Leaklowlimit.Text = BitConverter.ToSingle(System.BitConverter.GetBytes(uintvalue4), 0).ToString();
+                    uint leakLowlimitBits = Convert.ToUInt32(leakLowlimitHex, 16);
+                    this.Leaklowlimit.Text = BitConverter.ToSingle(BitConverter.GetBytes(leakLowlimitBits), 0).ToString();
 
                     //定值量程下限
 
-                    uint uintvalue3 = System.Convert.ToUInt32(rr4, 16);
-                    this.FPlowlimit.Text = BitConverter.ToSingle(System.BitConverter.GetBytes(uintvalue3), 0).ToString();
+                    uint fpLowlimitBits = Convert.ToUInt32(fpLowlimitHex, 16);
+                    this.FPlowlimit.Text = BitConverter.ToSingle(BitConverter.GetBytes(fpLowlimitBits), 0).ToString();
                     // After the parameter block is shown, Timer3 sends the coil read for the test
                     // type 150 ms later, which moves to stage 3.
                     Timer3.Interval = 150;
@@ -768,10 +768,10 @@ namespace C_Windows_1
                     // For a coil read, the first data byte (characters 6 and 7) holds the coil
                     // state. A value of 1 selects index 0 (正压); any other value selects index 1
                     // (负压).
-                    string w = ReceiveText.Text;//0103020000B944
-                    string u = w.Substring(6, 2);
-                    int t = Convert.ToInt32(u, 16);
-                    if (t == 1)
+                    string coilReply = ReceiveText.Text;//0103020000B944
+                    string coilHex = coilReply.Substring(6, 2);
+                    int coil = Convert.ToInt32(coilHex, 16);
+                    if (coil == 1)
                     {
                         Test_Type.SelectedIndex = 0;
                     }
