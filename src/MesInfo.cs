@@ -21,58 +21,58 @@ namespace C_Windows_1
             try
             {
                 //body
-                Dictionary<string, object> mesRespBodyDic = new Dictionary<string, object>();
-                mesRespBodyDic["dept"] = dept;
-                mesRespBodyDic["type"] = type;
-                mesRespBodyDic["model"] = model;
-                mesRespBodyDic["station"] = station;
-                mesRespBodyDic["timestamp"] = timestamp;
-                mesRespBodyDic["sn"] = sn;
-                mesRespBodyDic["result"] = result;
+                Dictionary<string, object> mesBodyDic = new Dictionary<string, object>();
+                mesBodyDic["dept"] = dept;
+                mesBodyDic["type"] = type;
+                mesBodyDic["model"] = model;
+                mesBodyDic["station"] = station;
+                mesBodyDic["timestamp"] = timestamp;
+                mesBodyDic["sn"] = sn;
+                mesBodyDic["result"] = result;
 
-                mesRespBodyDic["inflationPressureMax"] = inflationpressuremax;
-                mesRespBodyDic["inflationPressureMin"] = inflationpressuremin;
-                mesRespBodyDic["inflationPressure"] = inflationpressure;
-                mesRespBodyDic["balancePressureMax"] = balancepressuremax;
-                mesRespBodyDic["balancePressureMin"] = balancepressuremin;
-                mesRespBodyDic["balancePressure"] = balancepressure;
-                mesRespBodyDic["leakMax"] = leakmax;
-                mesRespBodyDic["leakMin"] = leakmin;
-                mesRespBodyDic["leakage"] = leakage;
+                mesBodyDic["inflationPressureMax"] = inflationpressuremax;
+                mesBodyDic["inflationPressureMin"] = inflationpressuremin;
+                mesBodyDic["inflationPressure"] = inflationpressure;
+                mesBodyDic["balancePressureMax"] = balancepressuremax;
+                mesBodyDic["balancePressureMin"] = balancepressuremin;
+                mesBodyDic["balancePressure"] = balancepressure;
+                mesBodyDic["leakMax"] = leakmax;
+                mesBodyDic["leakMin"] = leakmin;
+                mesBodyDic["leakage"] = leakage;
 
                 // The sign covers this exact text, so changing any key name, key order or value
                 // changes the sign.
-                string bodyJson = JsonConvert.SerializeObject(mesRespBodyDic);
+                string bodyJson = JsonConvert.SerializeObject(mesBodyDic);
                 string mergeStr = appId + bodyJson + appKey;
                 // sign is the uppercase hex MD5 of appId + bodyJson + appKey: 16 hash bytes give
                 // 32 characters.
                 string sign = GenerateMD5(mergeStr).ToUpper();
 
                 //header
-                Dictionary<string, object> mesRespHeaderDic = new Dictionary<string, object>();
-                mesRespHeaderDic["appid"] = appId;
-                mesRespHeaderDic["sign"] = sign;
-                mesRespHeaderDic["method"] = method;
-                Dictionary<string, object> mesRespObjDic = new Dictionary<string, object>();
-                mesRespObjDic["header"] = mesRespHeaderDic;
+                Dictionary<string, object> mesHeaderDic = new Dictionary<string, object>();
+                mesHeaderDic["appid"] = appId;
+                mesHeaderDic["sign"] = sign;
+                mesHeaderDic["method"] = method;
+                Dictionary<string, object> mesRequestDic = new Dictionary<string, object>();
+                mesRequestDic["header"] = mesHeaderDic;
                 // The body is kept as the already-serialized string, so the outer JSON carries the
                 // signed text as an escaped string rather than as a nested object.
-                mesRespObjDic["body"] = bodyJson;
+                mesRequestDic["body"] = bodyJson;
                 //转byte
-                byte[] refByte = Encoding.Default.GetBytes(JsonConvert.SerializeObject(mesRespObjDic));
-                string refJson = Convert.ToBase64String(refByte);
+                byte[] requestBytes = Encoding.Default.GetBytes(JsonConvert.SerializeObject(mesRequestDic));
+                string requestBase64 = Convert.ToBase64String(requestBytes);
 
                 Log log = new Log();
-                string log1 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                string sendTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 // The log records the JSON before Base64 encoding. If the post throws, only this
                 // send line is written.
-                log.Logmsg(log1 + "  MESSend:  " + JsonConvert.SerializeObject(mesRespObjDic));
+                log.Logmsg(sendTime + "  MESSend:  " + JsonConvert.SerializeObject(mesRequestDic));
                 // The whole request travels as URL-escaped Base64 in the query string, and the POST
                 // body is empty.
-                string mesUrl = url + "?data=" + Uri.EscapeDataString(refJson);
+                string mesUrl = url + "?data=" + Uri.EscapeDataString(requestBase64);
                 string resultstr = HttpPost(mesUrl, "");
-                string log3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                log.Logmsg(log3 + "  MESReceive:  " + resultstr + "\n");
+                string receiveTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+                log.Logmsg(receiveTime + "  MESReceive:  " + resultstr + "\n");
                 return resultstr;
             }
             catch (Exception ex)
