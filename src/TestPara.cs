@@ -22,7 +22,6 @@ namespace C_Windows_1
         private int stage = 0;//串口发送/接收站号阶段
         public OperateResult operateResult24 = null;
         public OperateResult operateResult = null;
-        OperateResult<bool> operateResult25 = null;
         OperateResult operateResult1 = null;
         OperateResult operateResult2 = null;
         OperateResult operateResult3 = null;
@@ -179,14 +178,14 @@ namespace C_Windows_1
             // Busy-waits while pumping messages, so other handlers, clicks included, can run
             // before this returns.
             DateTime now = DateTime.Now;
-            int s;
+            int seconds;
             do
             {
-                TimeSpan spand = DateTime.Now - now;
-                s = (int)spand.TotalSeconds;
+                TimeSpan elapsed = DateTime.Now - now;
+                seconds = (int)elapsed.TotalSeconds;
                 System.Windows.Forms.Application.DoEvents();
             }
-            while (s < delayTime);
+            while (seconds < delayTime);
             return true;
         }
 
