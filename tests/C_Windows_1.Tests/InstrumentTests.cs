@@ -9,7 +9,7 @@ namespace C_Windows_1.Tests
 {
     public class InstrumentTests
     {
-        private const string SerialLine = "/dev/ttyUSB90";
+        internal const string SerialLine = "/dev/ttyUSB90";
 
         /// <summary>
         /// 测试参数's text fields that 上传参数 sends and 读取参数 fills.

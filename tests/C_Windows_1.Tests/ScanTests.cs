@@ -66,7 +66,7 @@ namespace C_Windows_1.Tests
         public void AScannedPartIsUploadedWithTheInstrumentsResult()
         {
             using (HttpListener listener = new HttpListener())
-            using (StandIn instrument = new StandIn("instrument.py", "--serial /dev/ttyUSB90"))
+            using (StandIn instrument = new StandIn("instrument.py", "--serial " + InstrumentTests.SerialLine))
             using (StandIn scanner = new StandIn("scanner.py", "--serial " + ScannerLine))
             {
                 List<JObject> requests = Listen(listener, "{\"code\":0}");
