@@ -60,19 +60,9 @@ namespace C_Windows_1
                 // 0x0e (7 registers × 2 bytes = 14). That is two registers each for address,
                 // gateway and mask, then one for the flag.
                 string startRegister = "0435";
-                string fixedFlag;
-                string hexString;
                 // The last register is 0001 for a fixed address and 0000 otherwise.
-                if (FixedIP.Checked)
-                {
-                    fixedFlag = "0001";
-                    hexString = Form1.station + "10" + startRegister + "00070e" + addressHigh + addressLow + gatewayHigh + gatewayLow + maskHigh + maskLow + fixedFlag;
-                }
-                else
-                {
-                    fixedFlag = "0000";
-                    hexString = Form1.station + "10" + startRegister + "00070e" + addressHigh + addressLow + gatewayHigh + gatewayLow + maskHigh + maskLow + fixedFlag;
-                }
+                string fixedFlag = FixedIP.Checked ? "0001" : "0000";
+                string hexString = Form1.station + "10" + startRegister + "00070e" + addressHigh + addressLow + gatewayHigh + gatewayLow + maskHigh + maskLow + fixedFlag;
                 await Form1.f1.modbusClient.ReadAsync("0", 1);
                 HslCommunication.OperateResult<byte[]> operateResult = await Form1.f1.modbusClient.ReadFromCoreServerAsync(HslCommunication.BasicFramework.SoftBasic.HexStringToBytes(hexString));
                 if (operateResult.IsSuccess)
